@@ -1,0 +1,7 @@
+namespace DeepL.ViewModels.MainWindow.Display
+{
+    public interface IDisplayMainWindow
+    {
+        void DisplayWindow(MainWindowPage page);
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace DeepL.ViewModels.Clipboard
+{
+    public interface ITrackShortcutFactory
+    {
+        ITrackShortcut CreateSingleKeyTrackShortcut(ConsoleKey key);
+    }
+}

@@ -1,0 +1,7 @@
+namespace DeepL.ViewModels.MainWindow.Display
+{
+    public enum MainWindowPage
+    {
+        Translator
+    }
+}

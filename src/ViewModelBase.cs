@@ -1,0 +1,6 @@
+namespace DeepL.ViewModels.Helper
+{
+    public abstract class ViewModelBase
+    {
+    }
+}
