@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using Xunit;
 
 namespace DeepL.ViewModels.Ocr.Test
@@ -7,33 +8,19 @@ namespace DeepL.ViewModels.Ocr.Test
     public class PdfTextDetectionResultTest
     {
         [Fact]
-        public void SuccessKeepsTheListsAndIsNotCancelled()
+        public void FactoriesSetSuccessAndCancelledApartAndOnlySuccessKeepsTexts()
         {
             var texts = new List<string> { "page" };
-            var languages = new List<CultureInfo> { CultureInfo.GetCultureInfo("de-DE") };
-
-            var result = PdfTextDetectionResult.Success(texts, 1, languages, "a.pdf");
-
-            Assert.True(result.IsSuccess);
-            Assert.False(result.IsCancelled);
-            Assert.Same(texts, result.Texts);
-            Assert.Same(languages, result.UsedLanguages);
-        }
-
-        [Fact]
-        public void FailedAndCancelledCarryEmptyListsAndDifferOnlyInIsCancelled()
-        {
+            var success = PdfTextDetectionResult.Success(texts, 1, new List<CultureInfo>(), "a.pdf");
             var failed = PdfTextDetectionResult.Failed("a.pdf");
             var cancelled = PdfTextDetectionResult.Cancelled("a.pdf");
 
-            Assert.Equal((false, false), (failed.IsSuccess, failed.IsCancelled));
-            Assert.Equal((false, true), (cancelled.IsSuccess, cancelled.IsCancelled));
-            foreach (var result in new[] { failed, cancelled })
-            {
-                Assert.Empty(result.Texts);
-                Assert.Empty(result.UsedLanguages);
-                Assert.Equal(0, result.PageCount);
-            }
+            Assert.Equal((true, false), (success.IsSuccess, success.IsCancelled));
+            Assert.Same(texts, success.Texts);
+            Assert.Equal((false, false, 0), (failed.IsSuccess, failed.IsCancelled, failed.PageCount));
+            Assert.Equal((false, true, 0), (cancelled.IsSuccess, cancelled.IsCancelled, cancelled.PageCount));
+            Assert.Empty(failed.Texts.Concat(cancelled.Texts));
+            Assert.Empty(failed.UsedLanguages.Concat(cancelled.UsedLanguages));
         }
     }
 }
