@@ -84,11 +84,7 @@ public sealed class StandInApplication : IUserPreferencesHandling, ITrackShortcu
     public void Publish<TEvent>(TEvent eventToPublish) => output.WriteLine($"{typeof(TEvent).Name}: "
         + string.Join(", ", typeof(TEvent).GetProperties().Select(property => property.Name + " " + Convert.ToString(property.GetValue(eventToPublish), CultureInfo.InvariantCulture))));
 
-    public Task SetSourceTextAsync(string text)
-    {
-        output.WriteLine($"translator source text: {text}");
-        return Task.CompletedTask;
-    }
+    public async Task SetSourceTextAsync(string text) => await output.WriteLineAsync($"translator source text: {text}");
 
     public void DisplayWindow(MainWindowPage page) => output.WriteLine($"main window shows {page}");
 

@@ -56,7 +56,7 @@ namespace DeepL.ViewModels.Ocr.Test
         [Fact]
         public async Task SendTextToTranslatorDisplaysNothingWhenSettingTheTextThrows()
         {
-            // A translator whose output is closed throws when it is given the text.
+            // A translator whose output is closed fails to take the text.
             var closed = new StringWriter();
             closed.Dispose();
             var failing = ScreenCaptureFactory.CreateViewModel(application, new StandInApplication(closed), application, application);
