@@ -35,7 +35,7 @@ namespace DeepL.ViewModels.Ocr
                 // preference change rebuilds it with the current key.
                 currentTracking.Disposable = scs;
 
-                trackShortcut.ObserveShortcutTriggering.Subscribe(_ => displayScreenCaptureView.Show()).DisposeLaterBy(compositeDisposable);
+                trackShortcut.ObserveShortcutTriggering.Subscribe(_ => displayScreenCaptureView.Show()).DisposeLaterBy(scs);
             }).DisposeLaterBy(compositeDisposable);
         }
     }

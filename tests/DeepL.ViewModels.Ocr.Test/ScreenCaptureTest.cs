@@ -25,7 +25,8 @@ namespace DeepL.ViewModels.Ocr.Test
         [Fact]
         public void ListenerEnabledAtStartTracksTheKeyShowsTheViewAndFollowsChanges()
         {
-            ScreenCaptureFactory.CreateListener(application, application, application, new CompositeDisposable());
+            var disposables = new CompositeDisposable();
+            ScreenCaptureFactory.CreateListener(application, application, application, disposables);
             application.KeyPresses.OnNext(ConsoleKey.F9);
             application.ScreenCaptureKey = ConsoleKey.F10;
             application.ScreenCaptureChanges.OnNext(Unit.Default);
@@ -34,6 +35,7 @@ namespace DeepL.ViewModels.Ocr.Test
             application.ScreenCaptureChanges.OnNext(Unit.Default);
 
             Assert.Equal(new[] { "tracking F9", "screen capture view shown", "tracking F10", "stopped tracking F9", "screen capture view shown", "stopped tracking F10" }, Lines());
+            Assert.Equal(2, disposables.Count);
         }
 
         [Fact]
