@@ -29,13 +29,13 @@ namespace DeepL.ViewModels.Ocr
                     return;
                 }
 
-                var scs = new CompositeDisposable();
-                var trackShortcut = trackShortcutFactory.CreateSingleKeyTrackShortcut(userPreferencesHandling.ScreenCaptureKey).DisposeLaterBy(scs);
+                var shortcutSubscriptions = new CompositeDisposable();
+                var trackShortcut = trackShortcutFactory.CreateSingleKeyTrackShortcut(userPreferencesHandling.ScreenCaptureKey).DisposeLaterBy(shortcutSubscriptions);
                 // The new tracker is created before the old one is disposed here, and each
                 // preference change rebuilds it with the current key.
-                currentTracking.Disposable = scs;
+                currentTracking.Disposable = shortcutSubscriptions;
 
-                trackShortcut.ObserveShortcutTriggering.Subscribe(_ => displayScreenCaptureView.Show()).DisposeLaterBy(scs);
+                trackShortcut.ObserveShortcutTriggering.Subscribe(_ => displayScreenCaptureView.Show()).DisposeLaterBy(shortcutSubscriptions);
             }).DisposeLaterBy(compositeDisposable);
         }
     }
